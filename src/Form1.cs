@@ -306,6 +306,7 @@ namespace TalviLia
 					gVoice.WaitUntilDone(-1);
 					
 					SpFileStream.Close();
+					this.gVoice.AudioOutputStream = null;	//恢复默认输出
 
 					MessageBox.Show("输出为WAV文件成功！","提示信息",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 				}
