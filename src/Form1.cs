@@ -284,6 +284,7 @@ namespace TalviLia
                 return;
             }
 
+			DotNetSpeech.SpFileStream SpFileStream = null;
 			try
 			{
 				SaveFileDialog sFileDialog = new SaveFileDialog();
@@ -295,7 +296,7 @@ namespace TalviLia
 				if(sFileDialog.ShowDialog() == DialogResult.OK)
 				{
 					DotNetSpeech.SpeechStreamFileMode SpFileMode = SpeechStreamFileMode.SSFMCreateForWrite;
-					DotNetSpeech.SpFileStream SpFileStream = new SpFileStreamClass();
+					SpFileStream = new SpFileStreamClass();
 
 					SpFileStream.Open(sFileDialog.FileName,SpFileMode,false);
 
@@ -313,6 +314,11 @@ namespace TalviLia
 			}
 			catch
 			{
+				if (this.gVoice.AudioOutputStream != null)	//文件流已打开
+				{
+					SpFileStream.Close();
+					this.gVoice.AudioOutputStream = null;
+				}
 				MessageBox.Show("输出为WAV过程中，出现错误！","提示信息",MessageBoxButtons.OK,MessageBoxIcon.Error);
 			}
 		}
@@ -365,8 +371,11 @@ namespace TalviLia
                         }
                         string sTitle = Path.GetFileName(sFile); 
                         String s = AppDomain.CurrentDomain.BaseDirectory + "\\txt\\" + sTitle;
-                        File.Copy(sFile, s, true);
-                        AddToListViewTxtFiles(s);
+                        bool bListed = File.Exists(s);
+                        if (Path.GetFullPath(sFile) != Path.GetFullPath(s))
+                            File.Copy(sFile, s, true);
+                        if (!bListed)
+                            AddToListViewTxtFiles(s);
 					}
 					else
 					{
@@ -472,12 +481,14 @@ namespace TalviLia
                 return;
             }
             string sPath = AppDomain.CurrentDomain.BaseDirectory + "\\txt\\"+this.textBoxTxtName.Text.Trim()+".txt";
-            using (StreamWriter sw = new StreamWriter(sPath, true, System.Text.Encoding.Default))
+            bool bListed = File.Exists(sPath);
+            using (StreamWriter sw = new StreamWriter(sPath, false, System.Text.Encoding.Default))
             {
                 sw.Write(this.txtContent.Text.Trim());
                 sw.Close();
             }
-            AddToListViewTxtFiles(sPath);
+            if (!bListed)
+                AddToListViewTxtFiles(sPath);
         }
 
 

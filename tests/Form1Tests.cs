@@ -49,6 +49,11 @@ public class Form1Tests
 		Ui.Click(form, "btnSaveToTxtFile");
 		list.Items[0].Selected = true;
 		Assert.Equal("first line\r\nsecond line", content.Text);
+		content.Text = "edited";
+		title.Text = "a";
+		Ui.Click(form, "btnSaveToTxtFile");
+		Assert.Equal("edited", File.ReadAllText(Ui.Dir + "txt/a.txt"));
+		Assert.Equal(2, list.Items.Count);
 		form.Close();
 
 		form = Ui.Start();

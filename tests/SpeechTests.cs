@@ -93,10 +93,10 @@ public class SpeechTests
 		Assert.True(fastWav.Length < longWav.Length / 2);
 		Assert.True(Peak(fastWav) < Peak(longWav) / 2);
 
-		Assert.Equal("输出为WAV过程中，出现错误！", Ui.Answer(() => Ui.Click(form, "btnConvertToWave"), "/proc/x.wav"));
 		Ui.Answer(() => Ui.Click(form, "btnRead"));
 		Assert.NotNull(Ui.Speech());
 		Ui.Click(form, "btnStop");
+		Assert.Equal("输出为WAV过程中，出现错误！", Ui.Answer(() => Ui.Click(form, "btnConvertToWave"), "/proc/x.wav"));
 		Assert.Equal(fastWav, File.ReadAllBytes(dir + "fast.wav"));
 		form.Close();
 	}
