@@ -14,17 +14,17 @@ namespace TalviLia
 		[DllImport ("kernel32")]
 		private static extern int WritePrivateProfileString(string section,string key,string value,string filePath);
 
-		private static ConfigFile _instanse;
-		public static ConfigFile Instanse
+		private static ConfigFile _instance;
+		public static ConfigFile Instance
 		{
 			get
 			{
-				if(_instanse == null)
+				if(_instance == null)
 				{
-					_instanse = new ConfigFile();
+					_instance = new ConfigFile();
 				}
 
-				return _instanse;
+				return _instance;
 			}
 		}
 		string _fileName = AppDomain.CurrentDomain.BaseDirectory + "\\setup.ini";

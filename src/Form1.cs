@@ -12,7 +12,7 @@ namespace TalviLia
 	public partial class Form1 : System.Windows.Forms.Form
 	{
 		private DotNetSpeech.SpVoice gVoice = new SpVoiceClass();
-        ConfigFile cf = ConfigFile.Instanse;
+        ConfigFile cf = ConfigFile.Instance;
         
 		private bool bgRegistered = false;
         private int ngUseTime = 1;
