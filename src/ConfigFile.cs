@@ -56,10 +56,8 @@ namespace TalviLia
 		{
 			get
 			{
-				String temStr = GetString("Config", key, "");
-
 				//注意：没有找到相应的key，将返回空字符串
-				return temStr;
+				return GetString("Config", key, "");
 			}
 			set
 			{

@@ -167,8 +167,7 @@ namespace TalviLia
 
 			for(int i = 0; i < count; i ++)
 			{
-				string str = voices.Item(i).GetDescription(0);
-				yin.Add(str);
+				yin.Add(voices.Item(i).GetDescription(0));
 			}
 			
 			return yin;
@@ -235,9 +234,7 @@ namespace TalviLia
             {
             }//end try
 
-			SpeechVoiceSpeakFlags flags = SpeechVoiceSpeakFlags.SVSFlagsAsync;
-			string str = sContent;
-			this.gVoice.Speak(str,flags);
+			this.gVoice.Speak(sContent,SpeechVoiceSpeakFlags.SVSFlagsAsync);
 
 		}
 
@@ -295,10 +292,9 @@ namespace TalviLia
 
 				if(sFileDialog.ShowDialog() == DialogResult.OK)
 				{
-					DotNetSpeech.SpeechStreamFileMode SpFileMode = SpeechStreamFileMode.SSFMCreateForWrite;
 					SpFileStream = new SpFileStreamClass();
 
-					SpFileStream.Open(sFileDialog.FileName,SpFileMode,false);
+					SpFileStream.Open(sFileDialog.FileName,SpeechStreamFileMode.SSFMCreateForWrite,false);
 
 					this.gVoice.AudioOutputStream = SpFileStream;
 					gVoice.Rate = trackBarYuSu.Value;
@@ -426,12 +422,9 @@ namespace TalviLia
             {
                 return;
             }
-            int j= 0 ;
             for (int i = 0; i < n; i++)
             {
-                ListViewItem lvi = this.listViewTxtFiles.Items[i];
-                j = i + 1;
-                lvi.SubItems[0].Text = j.ToString();
+                this.listViewTxtFiles.Items[i].SubItems[0].Text = (i + 1).ToString();
             }//end for
 
         }
