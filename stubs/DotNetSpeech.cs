@@ -11,7 +11,6 @@ namespace DotNetSpeech
 {
 	public enum SpeechVoiceSpeakFlags
 	{
-		SVSFDefault = 0,
 		SVSFlagsAsync = 1,
 		SVSFPurgeBeforeSpeak = 2
 	}
